@@ -1,9 +1,4 @@
-using Xamarin.Essentials;
-
 using Xamarin.Forms;
-
-using Prism.Ioc;
-using Prism.Services;
 
 using eDropletNFC.ViewModels;
 
