@@ -1,3 +1,4 @@
+using System;
 using Prism.Mvvm;
 using Xamarin.Forms;
 
@@ -12,6 +13,9 @@ namespace eDropletNFC.ViewModels
             btnToolsReadCmd = new Command(() => RunNfc(NfcCommand.Read));
             btnToolsInitCmd = new Command(() => RunNfc(NfcCommand.Initialize));
             btnToolsActiCmd = new Command(() => RunNfc(NfcCommand.Activate));
+            btnToolsMailCmd = new Command(() => Device.OpenUri(new Uri("mailto:?body=" + Uri.EscapeDataString(resultLblTxt))));
+            btnToolsHelpCmd = new Command(() => Application.Current.MainPage.DisplayAlert(
+                "Help", "Tap Read, Initialize or Activate, then hold the phone to the tag.", "OK"));
         }
 
         public string Title => "eDroplet NFC";
@@ -24,6 +28,8 @@ namespace eDropletNFC.ViewModels
         public Command btnToolsReadCmd { get; }
         public Command btnToolsInitCmd { get; }
         public Command btnToolsActiCmd { get; }
+        public Command btnToolsMailCmd { get; }
+        public Command btnToolsHelpCmd { get; }
 
         async void RunNfc(NfcCommand command)
         {
